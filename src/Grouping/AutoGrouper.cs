@@ -34,13 +34,13 @@ namespace ValmeTec.Common.EntityCollection.Grouping
             this.Attribute = description.Attribute;
             this.Pattern = description.Pattern;
 
-            // Only Whole and FirstCharacterWithDigit are handled; any other pattern throws at
+            // Only Whole and First are handled; any other pattern throws at
             // construction rather than at grouping time.
             if (description.Pattern == GroupPattern.Whole)
             {
                 implementation = UseLiteral;
             }
-            else if (description.Pattern == GroupPattern.FirstCharacterWithDigit)
+            else if (description.Pattern == GroupPattern.First)
             {
                 // Matches any Latin letter regardless of case, so a first character that is not a
                 // letter falls into the "#" group.
