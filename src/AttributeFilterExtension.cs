@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using ValmeTec.Common.EntityCollection.Query;
 
@@ -11,9 +12,9 @@ namespace ValmeTec.Common.EntityCollection
         }
         public static T[] GetValues<T>(this AttributeFilter attr)
         {
-            // The filter value must be an object array whose elements are already of type T; the
-            // casts unbox, so a boxed int will not convert to double.
-            return ((object[])attr.Value).Select(s => (T)s).ToArray();
+            // The filter value must be an object array; each element is converted to T, so a
+            // number given as text or as an int still selects a numeric attribute.
+            return ((object[])attr.Value).Select(s => (T)Convert.ChangeType(s, typeof(T))).ToArray();
         }
     }
 }

@@ -17,7 +17,7 @@ namespace ValmeTec.Common.EntityCollection.Grouping
             var attribute = entity.GetAttribute(Attribute);
             if (attribute == null) { return DEFAULT; }
 
-            // The value must be a boxed double; an int or string value makes the cast throw.
+            // The value is converted to double, so an int value falls into its range as well.
             var value = attribute.To<double>();
 
             // Bounds are inclusive and groups are checked in list order, so a value on a shared

@@ -1,12 +1,13 @@
+using System;
+
 namespace ValmeTec.Common.EntityCollection.Model
 {
     static class IAttributeValueExtension
     {
         internal static T To<T>(this IAttributeValue attribute)
         {
-            // The value is cast, not converted, so T must match the runtime type of the stored
-            // value exactly.
-            return (T)attribute.Value;
+            // The value is converted, so an int stored in a numeric attribute reads as a double.
+            return (T)Convert.ChangeType(attribute.Value, typeof(T));
         }
     }
 

@@ -35,7 +35,7 @@ namespace ValmeTec.Common.EntityCollection.Querying
             var attribute = entity.GetAttribute(Attribute);
             if (attribute == null) { return false; }
 
-            // The stored value must be a boxed double for the cast to succeed.
+            // The stored value is converted to double, so an int value is compared as a number.
             var value = attribute.To<double>();
             var contains = Values.Contains(value);
             // Per entity this gives: with Or, matched only if the value is listed; with And,
