@@ -41,8 +41,7 @@ namespace ValmeTec.Common.EntityCollection.Querying
             // front.
             if (attribute.Type == AttributeType.Date || attribute.Type == AttributeType.Boolean || attribute.Type == AttributeType.Unknown) { throw new NotSupportedException(string.Format("{0} is not supported yet. Please contact example\\jdoe.", attribute.Type)); }
 
-            // Numeric selectors take no operator here, so they keep the default operator.
-            if (attribute.Type == AttributeType.Numeric) { return new NumericSelector { Attribute = select.Attribute, Values = select.GetValues<double>() }; }
+            if (attribute.Type == AttributeType.Numeric) { return new NumericSelector { Attribute = select.Attribute, Operator = filter.Operator, Values = select.GetValues<double>() }; }
 
             return new TextSelector { Attribute = select.Attribute, Operator = filter.Operator, Values = select.GetValues() };
         }

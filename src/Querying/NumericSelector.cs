@@ -37,12 +37,11 @@ namespace ValmeTec.Common.EntityCollection.Querying
 
             // The stored value is converted to double, so an int value is compared as a number.
             var value = attribute.To<double>();
-            var contains = Values.Contains(value);
-            // Per entity this gives: with Or, matched only if the value is listed; with And,
-            // matched only if it is not.
-            if (!contains) { return !isOr; }
+            // With Or, matched if the value is listed; with And, only if every listed value equals
+            // it, so two different values match none and no listed values match all.
+            if (!isOr) { return Values.All(v => v == value); }
 
-            return isOr;
+            return Values.Contains(value);
         }
     }
 }

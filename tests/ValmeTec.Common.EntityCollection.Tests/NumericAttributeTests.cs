@@ -28,5 +28,18 @@ namespace ValmeTec.Common.EntityCollection.Tests
             ranges.Items.Add(new NumericRangeGroupItem { Label = "cheap", Lower = 0, Upper = 2 });
             Assert.Equal("cheap", EntityGrouperFactory.Create(ranges).GetGroupIdentifier(collection.Entities.Last()));
         }
+
+        [Fact]
+        public void NumericAndNeedsEveryChosenValue()
+        {
+            var collection = Sample.Create();
+            var price = collection.Filters.Single(f => f.Attribute == "price");
+
+            price.Operator = FilterOperator.And;
+            Assert.Equal(new[] { "Tea" }, Sample.Names(collection, "name", Sample.Select("price", 3.0)));
+            Assert.Empty(Sample.Names(collection, "name", Sample.Select("price", 3.0, 4.0)));
+            price.Operator = FilterOperator.Or;
+            Assert.Equal(new[] { "Soup", "Tea" }, Sample.Names(collection, "name", Sample.Select("price", 3.0, 4.0)));
+        }
     }
 }
