@@ -14,7 +14,7 @@ namespace ValmeTec.Common.EntityCollection.Grouping
         /// </summary>
         private string DEFAULT = string.Empty;
         private GroupIdentifierDelegate implementation;
-        private Regex invalidCharacter;
+        private Regex letter;
 
         /// <summary>
         /// gets the attribute to group
@@ -44,7 +44,7 @@ namespace ValmeTec.Common.EntityCollection.Grouping
             {
                 // Matches any Latin letter regardless of case, so a first character that is not a
                 // letter falls into the "#" group.
-                invalidCharacter = new Regex("[a-z]", RegexOptions.IgnoreCase);
+                letter = new Regex("[a-z]", RegexOptions.IgnoreCase);
                 implementation = UseFirstCharacter;
             }
             else { throw new NotSupportedException(); }
@@ -88,7 +88,7 @@ namespace ValmeTec.Common.EntityCollection.Grouping
 
             // An empty literal does not match either, so entities with no value or an empty value
             // also group under "#".
-            if (!invalidCharacter.IsMatch(literal)) { return "#"; }
+            if (!letter.IsMatch(literal)) { return "#"; }
 
             return literal;
         }

@@ -36,11 +36,11 @@ namespace ValmeTec.Common.EntityCollection.Grouping
                 // A value listed under two labels makes Add throw, so each value may belong to
                 // only one group.
                 var values = new Dictionary<object, string>();
-                foreach (var pattern in description.Items)
+                foreach (var groupItem in description.Items)
                 {
-                    var switcher = (EditorialValueGroupItem)pattern;
-                    var label = switcher.Label;
-                    foreach (var value in switcher.Values) { values.Add(value, label); }
+                    var valueItem = (EditorialValueGroupItem)groupItem;
+                    var label = valueItem.Label;
+                    foreach (var value in valueItem.Values) { values.Add(value, label); }
                 }
                 return new ValueEditorialGrouper { Attribute = description.Attribute, Values = values };
             }

@@ -114,10 +114,10 @@ namespace ValmeTec.Common.EntityCollection.Querying
             return descriptors;
         }
 
-        private bool IsFilterItemSelected(string filter, string item, IEnumerable<AttributeFilter> filters)
+        private bool IsFilterItemSelected(string attribute, string item, IEnumerable<AttributeFilter> filters)
         {
             // SingleOrDefault throws if two active filters name the same attribute.
-            AttributeFilter attributeFilter = filters.SingleOrDefault(f => f.Attribute == filter);
+            AttributeFilter attributeFilter = filters.SingleOrDefault(f => f.Attribute == attribute);
 
             if (attributeFilter == null)
             {

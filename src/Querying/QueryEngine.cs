@@ -53,13 +53,13 @@ namespace ValmeTec.Common.EntityCollection.Querying
             var selection = query.Filters;
 
             // The sort identifier must exist, or the lookup throws KeyNotFoundException.
-            var like = this.Sorts[query.SortIdentifier];
+            var sort = this.Sorts[query.SortIdentifier];
 
             // Paging values come straight from the query; Skip 0 and Take int.MaxValue mean no
             // paging.
             return QueryBuilder.GetQuery(new QueryDescriptor
             {
-                Sort = like,
+                Sort = sort,
                 Skip = query.Page.Skip,
                 Take = query.Page.Take,
                 Selector = EntitySelectorFactory.Create(Attributes, Filters, selection)
