@@ -16,7 +16,7 @@ namespace ValmeTec.Common.EntityCollection.Model
         Whole,
 
         /// <summary>
-        /// No grouping is applied; unlike the other members it has no documentation of its own.
+        /// No grouping is applied.
         /// </summary>
         None
     }

@@ -50,8 +50,6 @@ namespace ValmeTec.Common.EntityCollection.Querying
         /// <returns></returns>
         public IEnumerable<Entity> Query(EntityQuery query)
         {
-            var selection = query.Filters;
-
             // The sort identifier must exist, or the lookup throws KeyNotFoundException.
             var sort = this.Sorts[query.SortIdentifier];
 
@@ -62,7 +60,7 @@ namespace ValmeTec.Common.EntityCollection.Querying
                 Sort = sort,
                 Skip = query.Page.Skip,
                 Take = query.Page.Take,
-                Selector = EntitySelectorFactory.Create(Attributes, Filters, selection)
+                Selector = EntitySelectorFactory.Create(Attributes, Filters, query.Filters)
             }, Entities);
         }
     }
